@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace QuestionnaireSystem
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // The application runs until MainForm closes.
+            Application.Run(new MainForm());
+        }
+    }
+}
