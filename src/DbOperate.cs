@@ -200,6 +200,44 @@ namespace QuestionnaireSystem
             return dset.Tables["db_Table"];
         }
 
+        /// <summary>
+        /// 执行带参数的SQL语句（返回影响的行数），values 依次绑定到语句中的 ?
+        /// </summary>
+        public int ExcuteIntSql(string sqlText, params object[] values)
+        {
+            try
+            {
+                foreach (object value in values)
+                {
+                    dbcomm.Parameters.AddWithValue("?", value);
+                }
+                return ExcuteIntSql(sqlText);
+            }
+            finally
+            {
+                dbcomm.Parameters.Clear();
+            }
+        }
+
+        /// <summary>
+        /// 返回带参数查询的DataTable，values 依次绑定到语句中的 ?
+        /// </summary>
+        public DataTable GetDataTable(string sqlText, params object[] values)
+        {
+            try
+            {
+                foreach (object value in values)
+                {
+                    dbcomm.Parameters.AddWithValue("?", value);
+                }
+                return GetDataTable(sqlText);
+            }
+            finally
+            {
+                dbcomm.Parameters.Clear();
+            }
+        }
+
         protected OleDbCommand dbcomm = new OleDbCommand();  //创建连接数据库操作类
         protected OleDbConnection dbconn;
         OleDbCommand comm = new OleDbCommand();              //创建连接数据库操作类

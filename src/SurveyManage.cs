@@ -69,7 +69,7 @@ namespace QuestionnaireSystem
             // columns. Bind also selects survey_Id twice, so columns 4 and 6 both hold the id.
             string sid = SurveyDGridView[4, SurveyDGridView.CurrentRow.Index].Value.ToString();
             string str;
-            // The cell value is the link text set by UseColumnTextForLinkValue, so the matched
+            // The cell value is the link text that Bind gives each link cell, so the matched
             // strings must equal the column Text values in Bind. Clicks on data cells fall to
             // default and do nothing.
             switch (CellVlue)
@@ -214,25 +214,25 @@ namespace QuestionnaireSystem
         private void Bind(int pre)
         {
             DataGridViewLinkColumn col = new DataGridViewLinkColumn();
+            SurveyDGridView.Columns.Add(col);
             col.Text = "预览问卷";
             col.Width = 60;
             col.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(col);
             DataGridViewLinkColumn col1 = new DataGridViewLinkColumn();
+            SurveyDGridView.Columns.Add(col1);
             col1.Text = "编辑问卷";
             col1.Width = 60;
             col1.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(col1);
             DataGridViewLinkColumn col2 = new DataGridViewLinkColumn();
+            SurveyDGridView.Columns.Add(col2);
             col2.Text = "添加题目";
             col2.Width = 60;
             col2.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(col2);
             DataGridViewLinkColumn col3 = new DataGridViewLinkColumn();
+            SurveyDGridView.Columns.Add(col3);
             col3.Text = "删除";
             col3.Width = 35;
             col3.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(col3);
             string strsql = "Select survey_Id,Survey_Name,survey_Id,Survey_Sponsor,Survey_OutCount,Survey_Count,Survey_TitleCount,Survey_Datetime From Lj_survey";
             // pre is the zero-based row offset into Lj_survey and pageSize is the row count, so
             // page 3 starts at offset 60.
@@ -261,6 +261,7 @@ namespace QuestionnaireSystem
                 page = 1;
             }
             SurveyDGridView.DataSource = dt;
+            ShowLinkTexts(SurveyDGridView);
             // Bound columns come after the four link columns added above, so data field n has grid
             // index n+4. If the SELECT list or the link columns are reordered, these indexes and
             // the id lookup in the click handler shift with them.

@@ -47,7 +47,7 @@ namespace QuestionnaireSystem
         /// </summary>
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // With UseColumnTextForLinkValue the link cell's value is its column text, so the
+            // Bind gives each link cell its column text as its value, so the
             // switch selects the action by that caption; clicks on data cells fall through without
             // a match.
             string rltName = this.SvStatDGridView.CurrentCell.Value.ToString();
@@ -184,22 +184,22 @@ namespace QuestionnaireSystem
         private void Bind(int pre)
         {
             DataGridViewLinkColumn dglc = new DataGridViewLinkColumn();
+            this.SvStatDGridView.Columns.Add(dglc);
             dglc.Text = "添加统计";
             dglc.Width = 60;
             dglc.UseColumnTextForLinkValue = true;
-            this.SvStatDGridView.Columns.Add(dglc);
 
             DataGridViewLinkColumn dglc1 = new DataGridViewLinkColumn();
+            this.SvStatDGridView.Columns.Add(dglc1);
             dglc1.Text = "查看统计";
             dglc1.Width = 60;
             dglc1.UseColumnTextForLinkValue = true;
-            this.SvStatDGridView.Columns.Add(dglc1);
 
             DataGridViewLinkColumn dglc2 = new DataGridViewLinkColumn();
+            this.SvStatDGridView.Columns.Add(dglc2);
             dglc2.Text = "清空统计";
             dglc2.Width = 60;
             dglc2.UseColumnTextForLinkValue = true;
-            this.SvStatDGridView.Columns.Add(dglc2);
 
             string selSql = "Select id,Survey_Name,Survey_Sponsor,Survey_OutCount,Survey_Count,Survey_TitleCount,Survey_Datetime From Lj_survey";
 
@@ -227,6 +227,7 @@ namespace QuestionnaireSystem
             }
 
             this.SvStatDGridView.DataSource = dtable;
+            ShowLinkTexts(this.SvStatDGridView);
             // Index 3 is the id column, which sits after the three link columns; it stays hidden
             // but is still read by the click handler.
             this.SvStatDGridView.Columns[3].Visible = false;

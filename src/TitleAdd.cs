@@ -43,6 +43,12 @@ namespace QuestionnaireSystem
 
         private void BindSurComb()
         {
+            // The first survey is bound the way BindSurComb(string) binds a given one.
+            string sid = dboperate.ExcuteStrScrSql("Select survey_Id From Lj_Survey");
+            if (sid != "")
+            {
+                BindSurComb(sid);
+            }
         }
 
         private void BindSurComb(string sid) {
@@ -199,7 +205,7 @@ namespace QuestionnaireSystem
                 string title1 = TRichTitleText.Text.Trim() + "(" + TCombBtn.SelectedItem.ToString() + ")";
 
                 //检测当前问卷下是否有存在输入题目
-                string sqTitleSurvery = "Select Count(*) From Lj_Title Where Title_Sid= " + sid1 + "and Title_Content='" + SqlEscape(title1) + "'";
+                string sqTitleSurvery = "Select Count(*) From Lj_Title Where Title_Sid= " + sid1 + " and Title_Content='" + SqlEscape(title1) + "'";
                 // Three outcomes. If the question is already in this survey, adding is blocked. If
                 // it is only in the bank, adding stays enabled, but bank filing is forced to "否"
                 // and a link to the bank entry appears. Otherwise the controls are reset to allow
@@ -309,7 +315,7 @@ namespace QuestionnaireSystem
             // example, "满意度" as a single-choice question becomes "满意度(单选题)".
             string title1 = TRichTitleText.Text.Trim() + "(" + TCombBtn.SelectedItem.ToString() + ")";
             //检测当前问卷下是否有存在输入题目
-            string sqTitleSurvery = "Select Count(*) From Lj_Title Where Title_Sid= " + sid1 + "and Title_Content='" + SqlEscape(title1) + "'";
+            string sqTitleSurvery = "Select Count(*) From Lj_Title Where Title_Sid= " + sid1 + " and Title_Content='" + SqlEscape(title1) + "'";
             if (dboperate.ExcuteScrSql(sqTitleSurvery) > 0)
             {
                 IsStorageCoMBox.SelectedIndex = 1;

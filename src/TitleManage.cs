@@ -418,30 +418,30 @@ namespace QuestionnaireSystem
             TMaDataGView.Columns.Clear();
             //生成按钮
             DataGridViewLinkColumn linkCol1 = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(linkCol1);
             linkCol1.Text = "查看题目";
             linkCol1.Width = 60;
             linkCol1.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(linkCol1);
             DataGridViewLinkColumn linkCol2 = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(linkCol2);
             linkCol2.Text = "编辑题目";
             linkCol2.Width = 60;
             linkCol2.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(linkCol2);
             DataGridViewLinkColumn linkCol3 = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(linkCol3);
             linkCol3.Text = "上升";
             linkCol3.Width = 35;
             linkCol3.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(linkCol3);
             DataGridViewLinkColumn linkCol4 = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(linkCol4);
             linkCol4.Text = "下降";
             linkCol4.Width = 35;
             linkCol4.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(linkCol4);
             DataGridViewLinkColumn linkCol5 = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(linkCol5);
             linkCol5.Text = "删除";
             linkCol5.Width = 35;
             linkCol5.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(linkCol5);
             //加载绑定列
             string str2 = "Select t.id,t.Title_Content,t.Title_Type,t.title_IsAddTSt,t.title_index,t.Title_Datetime From Lj_Title as t ,Lj_survey as s ";
             str2 = str2 + " Where t.Title_sid=s.survey_Id and s.survey_Id=" + Convert.ToInt32(sid) + " Order By title_order asc";
@@ -474,6 +474,7 @@ namespace QuestionnaireSystem
             {
                 
                 TMaDataGView.DataSource = dt2;
+                ShowLinkTexts(TMaDataGView);
                 // Column 5 is the id that the click handler reads. It is hidden but must stay in
                 // place.
                 TMaDataGView.Columns[5].Visible = false;

@@ -17,7 +17,7 @@ namespace QuestionnaireSystem
             this.BindTComb(tid);//绑定题目
             this.titleId = tid;
 
-            string strSql = "Select title_IsAddTSt From Lj_Title Where title_sid=" + tid;
+            string strSql = "Select title_IsAddTSt From Lj_Title Where id=" + tid;
             string txtValue = dboperate.ExcuteStrScrSql(strSql);
             // A value of "0" is treated as already copied to the bank. The box is then locked on
             // "是" (index 0), so the save does not insert it again.
@@ -132,7 +132,7 @@ namespace QuestionnaireSystem
                         string strStrSql = "Insert Into Lj_TitleStorage(TitleSt_Title,TitleSt_Type,TitleSt_TRContent) Values( '" + SqlText(TRichTitleText.Text.Trim()) + "'," + "'" + SqlText(this.TCombBtn.SelectedItem.ToString().Trim()) + "','" + SqlText(strStItems) + "')";
                         dboperate.ExcuteSql(strStrSql);
 
-                        string strTitleupdate = "Update Lj_Title Set Title_IsAddTSt='0'";                                                
+                        string strTitleupdate = "Update Lj_Title Set Title_IsAddTSt='0' Where id=" + titleId;                                                
                         dboperate.ExcuteSql(strTitleupdate);
                     }
 

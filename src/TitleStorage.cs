@@ -51,7 +51,7 @@ namespace QuestionnaireSystem
         // 单击Link事件
         private void TStorageGView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // With UseColumnTextForLinkValue the cell value is the column's Text, so these
+            // BindData gives each link cell its column's Text as its value, so these
             // comparisons must match the Text strings set in BindData exactly.
             string linktype = TStorageGView.CurrentCell.Value.ToString();
             // Column 4 is the hidden id column that BindData appends after the four link columns.
@@ -224,28 +224,27 @@ namespace QuestionnaireSystem
                 TStorageGView.Columns.Clear();
 
                 DataGridViewLinkColumn col0 = new DataGridViewLinkColumn();
+                TStorageGView.Columns.Add(col0);
 
                 col0.Text = "查看题目";
                 col0.Width = 60;
                 col0.UseColumnTextForLinkValue = true;//LinkColumn的单元格文本使用"查看题目"
 
-                TStorageGView.Columns.Add(col0);
-
                 DataGridViewLinkColumn col1 = new DataGridViewLinkColumn();
+                TStorageGView.Columns.Add(col1);
                 col1.Text = "编辑题目";
                 col1.Width = 60;
                 col1.UseColumnTextForLinkValue = true;
-                TStorageGView.Columns.Add(col1);
                 DataGridViewLinkColumn col2 = new DataGridViewLinkColumn();
+                TStorageGView.Columns.Add(col2);
                 col2.Text = "插入到问卷";
                 col2.Width = 72;
                 col2.UseColumnTextForLinkValue = true;
-                TStorageGView.Columns.Add(col2);
                 DataGridViewLinkColumn col3 = new DataGridViewLinkColumn();
+                TStorageGView.Columns.Add(col3);
                 col3.Text = "删除";
                 col3.Width = 35;
                 col3.UseColumnTextForLinkValue = true;
-                TStorageGView.Columns.Add(col3);
 
                 string sql = "";
                 string countSelect = "";
@@ -279,6 +278,7 @@ namespace QuestionnaireSystem
                 else
                     page = 1;
                 TStorageGView.DataSource = dt;
+                ShowLinkTexts(TStorageGView);
 
                 // Columns 0 to 3 are the link columns added above, and the DataTable columns are
                 // appended after them. That puts id at index 4, title at 5, type at 6 and time at

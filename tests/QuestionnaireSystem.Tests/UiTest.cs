@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace QuestionnaireSystem.Tests
+{
+    /// <summary>
+    /// Runs the program's windows as a user would, under Mono's Windows Forms. Each test gets its
+    /// own database made from the schema, in the layout of a program run from bin/Debug; modal
+    /// windows are answered, in the order they open, by a timer that keeps ticking inside their
+    /// modal loops.
+    /// </summary>
+    public abstract class UiTest : IDisposable
+    {
+        protected readonly string Root;
+        protected readonly string Database;
+        /// <summary>The texts of the message boxes answered so far.</summary>
+        protected readonly List<string> Messages = new List<string>();
+        private readonly string oldDirectory = Environment.CurrentDirectory;
+
+        protected UiTest()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "qs-" + Guid.NewGuid().ToString("N"));
+            string run = Path.Combine(Root, "bin", "Debug");
+            Directory.CreateDirectory(Path.Combine(run, "DB_obriren"));
+            Directory.CreateDirectory(Path.Combine(Root, "DB_obriren"));
+            Database = Path.Combine(run, "DB_obriren", "Lj_QuestionnaireSys.mdb");
+            MakeDatabase(Database);
+            Environment.CurrentDirectory = run;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+            Environment.CurrentDirectory = oldDirectory;
+            Directory.Delete(Root, true);
+        }
+
+        protected static void MakeDatabase(string path)
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(folder, "src", "DB_obriren", "Lj_QuestionnaireSys.sql")))
+            {
+                folder = Path.GetDirectoryName(folder.TrimEnd('/'));
+            }
+            Sql(path, File.ReadAllText(Path.Combine(folder, "src", "DB_obriren", "Lj_QuestionnaireSys.sql")));
+        }
+
+        protected static DataTable Sql(string path, string sql)
+        {
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + path))
+            {
+                connection.Open();
+                DataTable table = new DataTable();
+                new SqliteDataAdapter(sql, connection).Fill(table);
+                return table;
+            }
+        }
+
+        /// <summary>Runs SQL on the program's database; for data set up beside the jobs and for checks.</summary>
+        protected DataTable Sql(string sql)
+        {
+            return Sql(Database, sql);
+        }
+
+        protected object Scalar(string sql)
+        {
+            DataTable table = Sql(sql);
+            return table.Rows.Count > 0 ? table.Rows[0][0] : null;
+        }
+
+        protected static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        protected static void Click(Control form, string button)
+        {
+            Find<Button>(form, button).PerformClick();
+        }
+
+        protected static void Menu(MainForm main, string menuItem)
+        {
+            ((ToolStripMenuItem)main.MainMenuStrip.Items[menuItem]).PerformClick();
+        }
+
+        protected static T Open<T>(MainForm main, string menuItem) where T : Form
+        {
+            Menu(main, menuItem);
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>Clicks a cell of a list window's grid as a user would.</summary>
+        protected static void ClickCell(DataGridView grid, string linkText, int row)
+        {
+            int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c is DataGridViewLinkColumn && ((DataGridViewLinkColumn)c).Text == linkText).Index;
+            grid.CurrentCell = grid[column, row];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        /// <summary>
+        /// Runs act; each modal window that opens meanwhile is handed to the next of answers.
+        /// </summary>
+        protected void Answering(Action act, params Action<Form>[] answers)
+        {
+            int next = 0;
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.IsHandleCreated);
+                if (form == null || answered.Contains(form) || next >= answers.Length)
+                {
+                    return;
+                }
+                answered.Add(form);
+                Action<Form> answer = answers[next++];
+                form.BeginInvoke(new Action(delegate { answer(form); }));
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.Equal(answers.Length, next);
+        }
+
+        /// <summary>Answers a message box, keeping its text.</summary>
+        protected Action<Form> Reply(DialogResult result)
+        {
+            return delegate (Form box)
+            {
+                Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.DialogResult = result;
+            };
+        }
+
+        protected Action<Form> Ok
+        {
+            get { return Reply(DialogResult.OK); }
+        }
+    }
+}
