@@ -80,7 +80,7 @@ namespace QuestionnaireSystem
                     comboBoxIndex.DataSource = datatableServer;
                     comboBoxIndex.DisplayMember = "description";
                     comboBoxIndex.ValueMember = "nodeid";
-                    comboBoxIndex.Text = dboperate.ExcuteStrScrSql(serverK);
+                    comboBoxIndex.Text = datatableServer.Rows[0][1].ToString();
                 }
             }
             //如果是控制设备指标
@@ -93,7 +93,7 @@ namespace QuestionnaireSystem
                     comboBoxIndex.DataSource = datatableControl;
                     comboBoxIndex.DisplayMember = "description";
                     comboBoxIndex.ValueMember = "nodeid";
-                    comboBoxIndex.Text = dboperate.ExcuteStrScrSql(controlK);
+                    comboBoxIndex.Text = datatableControl.Rows[0][1].ToString();
                 }
             }
             //如果是显控设备指标
@@ -106,7 +106,7 @@ namespace QuestionnaireSystem
                     comboBoxIndex.DataSource = datatableShow;
                     comboBoxIndex.DisplayMember = "description";
                     comboBoxIndex.ValueMember = "nodeid";
-                    comboBoxIndex.Text = dboperate.ExcuteStrScrSql(showK);
+                    comboBoxIndex.Text = datatableShow.Rows[0][1].ToString();
                 }
             }
             //如果是网络构架指标
@@ -119,7 +119,7 @@ namespace QuestionnaireSystem
                     comboBoxIndex.DataSource = datatableNetstructK;
                     comboBoxIndex.DisplayMember = "description";
                     comboBoxIndex.ValueMember = "nodeid";
-                    comboBoxIndex.Text = dboperate.ExcuteStrScrSql(netstructK);
+                    comboBoxIndex.Text = datatableNetstructK.Rows[0][1].ToString();
                 }
             }
             //如果是信息流指标
@@ -132,7 +132,7 @@ namespace QuestionnaireSystem
                     comboBoxIndex.DataSource = datatableInfo;
                     comboBoxIndex.DisplayMember = "description";
                     comboBoxIndex.ValueMember = "nodeid";
-                    comboBoxIndex.Text = dboperate.ExcuteStrScrSql(infoK);
+                    comboBoxIndex.Text = datatableInfo.Rows[0][1].ToString();
                 }
             }
         }

@@ -80,6 +80,28 @@ namespace QuestionnaireSystem.Tests
             return table.Rows.Count > 0 ? table.Rows[0][0] : null;
         }
 
+        /// <summary>A survey as SurveyAdd stores it.</summary>
+        protected void AddSurvey(int sid, string name)
+        {
+            Sql("Insert into Lj_Survey (survey_Id,survey_Name,survey_Sponsor,survey_OutCount,survey_DateTime) values("
+                + sid + ",'" + name + "','张三',10,'" + DateTime.Today.ToShortDateString() + "')");
+        }
+
+        /// <summary>A question with its options as TitleAdd and TitleItemsAdd store them; returns its id.</summary>
+        protected int AddTitle(int sid, string title, int type, params string[] options)
+        {
+            Sql("Insert into Lj_Title(title_index,title_sid,title_content,title_type,title_IsAddTSt) values(1," + sid + ",'"
+                + title + (type == 0 ? "(单选题)" : "(多选题)") + "'," + type + ",1)");
+            int tid = Convert.ToInt32(Scalar("Select max(id) From Lj_Title"));
+            Sql("Update Lj_Title Set title_order=" + tid + " Where id=" + tid);
+            Sql("Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount+1 Where survey_Id=" + sid);
+            foreach (string option in options)
+            {
+                Sql("Insert into Lj_Result(result_index,Result_sid,Result_tid,Result_content) Values(1," + sid + "," + tid + ",'" + option + "')");
+            }
+            return tid;
+        }
+
         protected static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
@@ -106,8 +128,25 @@ namespace QuestionnaireSystem.Tests
         {
             int column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c is DataGridViewLinkColumn && ((DataGridViewLinkColumn)c).Text == linkText).Index;
             grid.CurrentCell = grid[column, row];
-            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+            Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(column, row));
+        }
+
+        protected static void ClickLink(Control form, string linkLabel)
+        {
+            Raise(Find<LinkLabel>(form, linkLabel), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+        }
+
+        /// <summary>Picks an item of a list box with the mouse.</summary>
+        protected static void Pick(Control form, string listBox, int index)
+        {
+            ListBox list = Find<ListBox>(form, listBox);
+            list.SelectedIndex = index;
+            Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        private static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
         /// <summary>
@@ -151,6 +190,28 @@ namespace QuestionnaireSystem.Tests
                 Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                 box.DialogResult = result;
             };
+        }
+
+        /// <summary>Answers a save dialog with the path.</summary>
+        protected static Action<Form> SaveAs(string path)
+        {
+            return delegate (Form dialog)
+            {
+                All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (Control child in All(control))
+                {
+                    yield return child;
+                }
+            }
         }
 
         protected Action<Form> Ok
