@@ -20,21 +20,23 @@ namespace QuestionnaireSystem.Tests
     /// </summary>
     public abstract class UiTest : IDisposable
     {
-        protected readonly string Root;
-        protected readonly string Database;
+        /// <summary>
+        /// One folder for the whole run: Mono's file dialogs go back to the folder they were last
+        /// in, which must still be there.
+        /// </summary>
+        protected static readonly string Root = Path.Combine(Path.GetTempPath(), "qs-" + Guid.NewGuid().ToString("N"));
+        protected readonly string Database = Path.Combine(Root, "bin", "Debug", "DB_obriren", "Lj_QuestionnaireSys.mdb");
         /// <summary>The texts of the message boxes answered so far.</summary>
         protected readonly List<string> Messages = new List<string>();
         private readonly string oldDirectory = Environment.CurrentDirectory;
 
         protected UiTest()
         {
-            Root = Path.Combine(Path.GetTempPath(), "qs-" + Guid.NewGuid().ToString("N"));
-            string run = Path.Combine(Root, "bin", "Debug");
-            Directory.CreateDirectory(Path.Combine(run, "DB_obriren"));
+            Directory.CreateDirectory(Path.GetDirectoryName(Database));
             Directory.CreateDirectory(Path.Combine(Root, "DB_obriren"));
-            Database = Path.Combine(run, "DB_obriren", "Lj_QuestionnaireSys.mdb");
+            File.Delete(Database);
             MakeDatabase(Database);
-            Environment.CurrentDirectory = run;
+            Environment.CurrentDirectory = Path.Combine(Root, "bin", "Debug");
         }
 
         public void Dispose()
@@ -44,7 +46,6 @@ namespace QuestionnaireSystem.Tests
                 form.Dispose();
             }
             Environment.CurrentDirectory = oldDirectory;
-            Directory.Delete(Root, true);
         }
 
         protected static void MakeDatabase(string path)
@@ -155,12 +156,21 @@ namespace QuestionnaireSystem.Tests
         protected void Answering(Action act, params Action<Form>[] answers)
         {
             int next = 0;
+            int idle = 0;
+            List<string> unanswered = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.IsHandleCreated);
+                if (form != null && next >= answers.Length && ++idle > 100)
+                {
+                    // A modal window that no answer closes would hang the run: it is closed and the test fails.
+                    unanswered.Add(form.Text);
+                    form.DialogResult = DialogResult.Cancel;
+                    idle = 0;
+                }
                 if (form == null || answered.Contains(form) || next >= answers.Length)
                 {
                     return;
@@ -179,6 +189,7 @@ namespace QuestionnaireSystem.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            Assert.Empty(unanswered);
             Assert.Equal(answers.Length, next);
         }
 
