@@ -69,7 +69,15 @@ namespace QuestionnaireSystem
                 string survey_S = "Select Survey_Name From Lj_Survey Where survey_Id=" + surveyId;
                 SCombBtn.Text = dboperate.ExcuteStrScrSql(survey_S);
             }
+            BindIndexComb(surveyId);
+        }
 
+        /// <summary>
+        /// 按问卷编号绑定题目对应指标
+        /// </summary>
+        /// <param name="surveyId"></param>
+        private void BindIndexComb(int surveyId)
+        {
             // 如果是服务器设备指标
             if(surveyId>=1 && surveyId <= 10){
                 // Only atomic indicator nodes (atomic=1) are offered.
@@ -259,6 +267,7 @@ namespace QuestionnaireSystem
             string ss = dboperate.ExcuteScrSql(ses).ToString();
             TListBox.Items.Clear();
             BindTListBox(ss);
+            BindIndexComb(Convert.ToInt32(ss));
         }
         /// <summary>
         /// 题目添加

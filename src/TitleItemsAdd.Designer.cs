@@ -166,6 +166,7 @@ namespace QuestionnaireSystem
             this.Name = "TitleItemsAdd";
             this.TabText = "添加选项";
             this.Text = "添加选项";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.TitleItemsAdd_FormClosed);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);

@@ -80,5 +80,15 @@ namespace QuestionnaireSystem
             MessageBox.Show("添加选项成功！请刷新相关列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.Close();
         }
+
+        private void TitleItemsAdd_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Closed without saving, the question still gets the option 暂无选项, as TitleAdd's 否
+            // answer gives it.
+            if (dboperate.GetDataTable("Select id From Lj_Result Where Result_tid=?", titleId).Rows.Count == 0)
+            {
+                dboperate.ExcuteIntSql("Insert into Lj_Result(result_index,Result_sid,Result_tid,Result_content) Values(?,?,?,?)", indexId, surveyId, titleId, "暂无选项");
+            }
+        }
     }
 }

@@ -260,6 +260,9 @@ namespace QuestionnaireSystem
                                                     // Results are removed only after the question row
                                                     // itself has been deleted.
                                                     dboperate.ExcuteSql(DeleteTR);
+                                                    //减少相关问卷的题目总数
+                                                    string UpSur = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + stid;
+                                                    dboperate.ExcuteSql(UpSur);
                                                     MessageBox.Show("插入题库、删除成功！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                                     TMaDataGView.DataSource = null;
                                                     TMaDataGView.Columns.Clear();

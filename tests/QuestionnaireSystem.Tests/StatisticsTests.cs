@@ -109,6 +109,26 @@ namespace QuestionnaireSystem.Tests
         }
 
         [Fact]
+        public void SheetCountsAfterTheOptionsWindowIsCancelled()
+        {
+            AddSurvey(101, "网络调查");
+            AddTitle(101, "网速满意吗", 0, "满意", "不满意");
+            TitleAdd add = Open<TitleAdd>(main, "TitleAddMenuItem");
+            Find<RichTextBox>(add, "TRichTitleText").Text = "常用哪些网站";
+            Answering(() => Click(add, "TAddBtn"), Reply(DialogResult.Yes), items => Click(items, "TCancelBtn"));
+            Assert.Equal("暂无选项", Scalar("Select Result_content From Lj_Result Where Result_tid=2"));
+
+            Answering(() => ClickCell(Find<DataGridView>(OpenStatistics(), "SvStatDGridView"), "添加统计", 0),
+                sheet =>
+                {
+                    Tick(sheet, "满意");
+                    Click(sheet, "AddStatBtn");
+                },
+                Reply(DialogResult.No));
+            Assert.Equal("1,0,0;1", Counts());
+        }
+
+        [Fact]
         public void ViewStatisticsWithPercentagesAndExportThem()
         {
             AddSurveyWithQuestions();

@@ -92,6 +92,21 @@ namespace QuestionnaireSystem.Tests
         }
 
         [Fact]
+        public void AddQuestionToTheSecondSurveyChosenTakesItsIndicator()
+        {
+            AddSurvey(101, "网络调查");
+            AddSurvey(5, "服务器调查");
+            Sql("Update 服务器设备指标树 Set nodeid=7");
+            TitleAdd add = OpenFromMain<TitleAdd>("TitleAddMenuItem");
+            Find<ComboBox>(add, "SCombBtn").SelectedIndex = 1;
+            Assert.Equal("服务器设备指标", Find<ComboBox>(add, "comboBoxIndex").Text);
+            Find<RichTextBox>(add, "TRichTitleText").Text = "内存够用吗";
+            Answering(() => Click(add, "TAddBtn"), Reply(DialogResult.No));
+
+            Assert.Equal(new object[] { 7L, 5L }, Sql("Select title_index,title_sid From Lj_Title").Rows[0].ItemArray);
+        }
+
+        [Fact]
         public void OptionsWindowRefusesRemovingPastEmptyAndStoresNoOptions()
         {
             AddSurvey(101, "网络调查");
@@ -219,12 +234,13 @@ namespace QuestionnaireSystem.Tests
             Assert.Equal("插入题库、删除成功！", Messages.Last());
             Assert.Equal(new object[] { "网速满意吗", "单选题", "满意,不满意" }, Sql("Select TitleSt_Title,TitleSt_Type,TitleSt_TRContent From Lj_TitleStorage").Rows[0].ItemArray);
             Assert.Equal(0L, Scalar("Select Count(*) From Lj_Result Where Result_tid=1"));
+            Assert.Equal(1L, Scalar("Select Survey_TitleCount From Lj_Survey"));
 
             Answering(() => ClickCell(grid, "删除", 0), Ok, Reply(DialogResult.No), Ok);
             Assert.Equal("删除成功！", Messages.Last());
             Assert.Equal(0L, Scalar("Select Count(*) From Lj_Title"));
             Assert.Equal(0L, Scalar("Select Count(*) From Lj_Result"));
-            Assert.Equal(1L, Scalar("Select Survey_TitleCount From Lj_Survey"));
+            Assert.Equal(0L, Scalar("Select Survey_TitleCount From Lj_Survey"));
             Assert.Equal(0, grid.Rows.Count);
         }
     }
