@@ -34,6 +34,7 @@ namespace QuestionnaireSystem
             SurveyAddStat sadd = new SurveyAddStat(sId);
             // The chooser waits for the modal entry form and then closes itself.
             sadd.ShowDialog();
+            sadd.Dispose();
             this.Close();
         }
 

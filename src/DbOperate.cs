@@ -164,6 +164,7 @@ namespace QuestionnaireSystem
             }
             catch (Exception)
             {
+                MessageBox.Show("数据库操作错误！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
             {
@@ -191,6 +192,7 @@ namespace QuestionnaireSystem
             }
             catch (Exception)
             {
+                MessageBox.Show("数据库操作错误！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
             {

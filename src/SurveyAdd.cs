@@ -21,9 +21,9 @@ namespace QuestionnaireSystem
             // SQL literal.
             string SNameStr = "Select Count(id) From Lj_Survey Where Survey_Name='" + SName.Replace("'", "''") + "'";
             string SPople = SPopleText.Text.Trim();
-            // Convert.ToInt32 throws a FormatException on empty or non-numeric copy counts, and
-            // that happens before any of the checks below run.
-            int OutCount = Convert.ToInt32(OutCountTxt.Text.Trim());
+            // An empty or non-numeric copy count is caught by the warning below.
+            int OutCount;
+            bool IsOutCount = int.TryParse(OutCountTxt.Text.Trim(), out OutCount);
             int SurveyId;
             // If parsing fails, TryParse leaves SurveyId at 0, so text that is not a number falls
             // into the "missing identifier" warning below.
@@ -32,25 +32,26 @@ namespace QuestionnaireSystem
             DateTime SDate = SDTimePicker.Value;
             string SSqlStr = "Insert into Lj_Survey (survey_Id,survey_Name,survey_Sponsor,survey_OutCount,survey_DateTime) ";
             SSqlStr += " values(" + SurveyId + ",'" + SName.Replace("'", "''") + "','" + SPople.Replace("'", "''") + "'," + OutCount + ",'" + SDate.ToShortDateString() + "')";
-            if (SurveyId == 0 || SName == "" || SPople == "")
+            if (SurveyId == 0 || SName == "" || SPople == "" || !IsOutCount)
             {
                 MessageBox.Show("请输入问卷标识、问卷名称或发起者！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
                 // The name is checked before the identifier, and each check returns early, so one
-                // click shows at most one new warning. A label raised earlier stays as it was.
+                // click shows at most one new warning. A name that passes clears its label.
                 if (dboperate.ExcuteScrSql(SNameStr) > 0)
                 {
                     IsExistSLab.Visible = true;
                     return;
                 }
+                IsExistSLab.Visible = false;
                 if (dboperate.ExcuteScrSql(OnlySurveyId) > 0)
                 {
                     SurveyIdIsExistLab.Visible = true;
                     return;
                 }
-                // Both warnings are cleared only after both uniqueness checks pass.
+                // Both warnings are clear once both uniqueness checks pass.
                 IsExistSLab.Visible = false;
                 SurveyIdIsExistLab.Visible = false;
                 if (Convert.ToInt32(dboperate.ExcuteIntSql(SSqlStr)) > 0)

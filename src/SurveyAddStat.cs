@@ -44,7 +44,11 @@ namespace QuestionnaireSystem
                     gb = (GroupBox)SvTitleFPanel.Controls[i];
                     // BindData tags single-choice groups with "0" and fills them only with
                     // RadioButtons. Every other tag means CheckBoxes. The casts below depend on
-                    // this pairing.
+                    // this pairing. A group without options has no Tag and nothing to count.
+                    if (gb.Tag == null)
+                    {
+                        continue;
+                    }
                     if (gb.Tag.ToString() == "0")
                     {
                         for (int j = 0; j < b; j++)
@@ -65,6 +69,7 @@ namespace QuestionnaireSystem
                                 {
                                     MessageBox.Show("jiegougengxin失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     this.Close();
+                                    return;
                                 }
                             }
                         }
@@ -100,7 +105,12 @@ namespace QuestionnaireSystem
                     if (MessageBox.Show("添加统计成功！请刷新相应列表！目前共统计了 " + count + " 份，是否继续统计？", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                     {
                         // Clearing the panel and rebuilding it resets every choice for the next
-                        // paper sheet. It also reloads the header counts.
+                        // paper sheet. It also reloads the header counts. The old groups are
+                        // disposed with their choices.
+                        while (SvTitleFPanel.Controls.Count > 0)
+                        {
+                            SvTitleFPanel.Controls[0].Dispose();
+                        }
                         SvTitleFPanel.Controls.Clear();
                         BindData(surveyId);
                     }

@@ -144,7 +144,8 @@ namespace QuestionnaireSystem
             else
             {
                 MessageBox.Show("不存在本问卷，或许已被删除，请点上面的[刷新]按钮刷新一下问卷列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.Close();
+                // BindData runs in the constructor, so the form closes as soon as it loads.
+                this.Load += delegate { this.Close(); };
             }
         }
 
@@ -243,7 +244,12 @@ namespace QuestionnaireSystem
                 }
                 catch (Exception er)
                 {
+                    // A sheet that could not be written in full is not saved.
                     MessageBox.Show(er.ToString());
+                    this.OutExcelBtn.Enabled = true;
+                    this.OutExcelBtn.Text = "导出到Excel";
+                    this.CancelBtn.Enabled = true;
+                    return;
                 }
                 range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[1, 2], ((Excel._Worksheet)workSheet).Cells[1, 2]);
                 range.Font.Name="宋体";
@@ -271,9 +277,9 @@ namespace QuestionnaireSystem
                 range.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                 // i1 starts on the first group header, row 5. Adding Items.Count + 1 moves it onto
                 // the next group's header. Example: groups of 3 and 2 items put headers on rows 5
-                // and 9. The last step lands on row 12, past the data.
+                // and 9. The last group has no header after it.
                 int i1 = 5;
-                for (int i = 0; i < listviewname.Groups.Count; i++)
+                for (int i = 0; i < listviewname.Groups.Count - 1; i++)
                 {
                     i1 += listviewname.Groups[i].Items.Count + 1;
                     range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[i1, 1], ((Excel._Worksheet)workSheet).Cells[i1, 1]);
@@ -283,9 +289,9 @@ namespace QuestionnaireSystem
                     range.Font.Bold = true;
                     range.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                 }
-                // The border range ends at row 5 + items + groups. Example: 5 items in 2 groups
-                // gives rows 5 to 12.
-                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[5, 1], ((Excel._Worksheet)workSheet).Cells[listviewname.Items.Count + 5 + listviewname.Groups.Count, listviewname.Columns.Count]);
+                // The border range ends at row 4 + items + groups, the last data row. Example: 5
+                // items in 2 groups gives rows 5 to 11.
+                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[5, 1], ((Excel._Worksheet)workSheet).Cells[listviewname.Items.Count + 4 + listviewname.Groups.Count, listviewname.Columns.Count]);
                 range.Borders.LineStyle = 1;
                 range.Font.Name = "宋体";
                 range.Font.Size = 12;

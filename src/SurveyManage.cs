@@ -62,6 +62,11 @@ namespace QuestionnaireSystem
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header has no row.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             //问卷操作
             string CellVlue = SurveyDGridView.CurrentCell.Value.ToString();//当前单元格的值。
             // Column 4 is the hidden id column, read from the current row rather than the clicked

@@ -162,7 +162,7 @@ namespace QuestionnaireSystem
 				return;
 			}
 			// Both buttons stay disabled until every exit path below re-enables them. The early
-			// return inside the save catch restores them itself.
+			// returns inside the write and save catches restore them themselves.
 			this.OutExcelBtn.Enabled = false;
 			this.OutExcelBtn.Text = "正在导出……";
 			this.BackBtn.Enabled = false;
@@ -217,7 +217,12 @@ namespace QuestionnaireSystem
 					}
 					catch (Exception ex)
 					{
+						// A workbook that could not be written in full is not saved.
 						MessageBox.Show(ex.ToString());
+						this.OutExcelBtn.Enabled = true;
+						this.OutExcelBtn.Text = "导出到Excel";
+						this.BackBtn.Enabled = true;
+						return;
 					}
 					range = application.get_Range(worksheet.Cells[1, 2], worksheet.Cells[1, 2]);
 					range.Font.Name = "宋体";

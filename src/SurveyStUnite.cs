@@ -71,12 +71,17 @@ namespace QuestionnaireSystem
             {
                 this.SureUniteBtn.Enabled = true;
                 this.CancelBtn.Enabled = true;
+                // A path being typed is checked when the box loses focus.
+                if (this.StatDbFileTxt.Focused)
+                {
+                    return;
+                }
                 try
                 {
                     // Everything from the last '.' must equal ".mdb" exactly, so ".MDB" is
                     // rejected. Text with no '.' gives index -1, Substring throws, and the outer
                     // catch shows the same path message.
-                    if (this.StatDbFileTxt.Text.Trim().Substring(this.StatDbFileTxt.Text.LastIndexOf('.')) != ".mdb")
+                    if (this.StatDbFileTxt.Text.Trim().Substring(this.StatDbFileTxt.Text.Trim().LastIndexOf('.')) != ".mdb")
                     {
                         MessageBox.Show("请输入或选择正确的数据库路径！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.SureUniteBtn.Enabled = false;
@@ -361,6 +366,7 @@ namespace QuestionnaireSystem
             this.StatDbFileTxt.Size = new Size(328, 23);
             this.StatDbFileTxt.TabIndex = 2;
             this.StatDbFileTxt.TextChanged += new EventHandler(this.StatDbFileTxt_TextChanged);
+            this.StatDbFileTxt.LostFocus += new EventHandler(this.StatDbFileTxt_TextChanged);
             // 
             // label1
             // 

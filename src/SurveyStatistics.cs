@@ -47,6 +47,11 @@ namespace QuestionnaireSystem
         /// </summary>
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header has no row.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             // Bind gives each link cell its column text as its value, so the
             // switch selects the action by that caption; clicks on data cells fall through without
             // a match.
@@ -63,6 +68,7 @@ namespace QuestionnaireSystem
                         {
                             SurveyAddStat svStatAdd = new SurveyAddStat(svID);
                             svStatAdd.ShowDialog();
+                            svStatAdd.Dispose();
 
                         }
                         else
@@ -78,6 +84,7 @@ namespace QuestionnaireSystem
                         {
                             SurveyLookStat svlookStat = new SurveyLookStat(svID);
                             svlookStat.ShowDialog();
+                            svlookStat.Dispose();
                         }
                         else
                         {

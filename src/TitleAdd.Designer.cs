@@ -155,6 +155,7 @@ namespace QuestionnaireSystem
             // 
             // TCombBtn
             // 
+            this.TCombBtn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.TCombBtn.FormattingEnabled = true;
             this.TCombBtn.Location = new System.Drawing.Point(106, 287);
             this.TCombBtn.Name = "TCombBtn";

@@ -235,6 +235,7 @@ namespace QuestionnaireSystem
                     IsStorageCoMBox.SelectedIndex = 1;
                     IsStorageCoMBox.Enabled = false;
 
+                    TAddBtn.Enabled = true;
                     IsStorageLab.Visible = true;
                     IsStorageLab.Text = "*题库中已经存在该题了！";
                     LookStLinkLab.Enabled = true;
@@ -369,16 +370,16 @@ namespace QuestionnaireSystem
                      "Values('" + SqlEscape(TRichTitleText.Text.Trim()) + "','" + SqlEscape(ctype) + "')";
                     dboperate.ExcuteSql(strTitleSt);
                 }
-                string sql1 = "Select id From Lj_Title Where Title_Content='" + SqlEscape(title1) + "'";
+                string sql1 = "Select id From Lj_Title Where Title_Content='" + SqlEscape(title1) + "' and title_sid=" + sid1;
                 // Title_Order is set to the new row's id. This makes the "Order By title_order" in
                 // BindTListBox list questions in id order.
                 int titleorder = dboperate.ExcuteScrSql(sql1);
-                string orderstr = "Update Lj_Title Set Title_Order=" + titleorder + " Where Title_Content='" + SqlEscape(title1) + "'";
+                string orderstr = "Update Lj_Title Set Title_Order=" + titleorder + " Where Title_Content='" + SqlEscape(title1) + "' and title_sid=" + sid1;
                 dboperate.ExcuteSql(orderstr);
                 //动态更新问卷题目数量
                 string squpstr = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount+1 Where survey_Id=" + sid1;
                 dboperate.ExcuteSql(squpstr);
-                string strstid = "Select id From Lj_Title Where title_content='" + SqlEscape(title1) + "'";
+                string strstid = "Select id From Lj_Title Where title_content='" + SqlEscape(title1) + "' and title_sid=" + sid1;
                 string stid = dboperate.ExcuteStrScrSql(strstid);
                 // The form closes before the option dialog opens. The dialog gets the survey id,
                 // indicator id, question id and the bank combo's state.

@@ -26,8 +26,8 @@ namespace QuestionnaireSystem
         public TitleLook(int sid, int tid)//带参数的构造函数
         {
             InitializeComponent();
-            // Runs before Load, so when the question row is missing, Close is called while the
-            // form is still being constructed.
+            // Runs before Load, so when the question row is missing, the form is closed once it
+            // loads.
             BindData(sid, tid);
         }
         private void LookTitle_Load(object sender, System.EventArgs e)
@@ -88,7 +88,8 @@ namespace QuestionnaireSystem
             else
             {
                 System.Windows.Forms.MessageBox.Show("不存在本题，或许已被删除，请点击上面的[刷新]按钮刷新一下列表！", "操作提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                this.Close();
+                // BindData runs in the constructor, so the form closes as soon as it loads.
+                this.Load += delegate { this.Close(); };
             }
         }
         #endregion

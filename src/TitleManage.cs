@@ -30,6 +30,11 @@ namespace QuestionnaireSystem
         /// </summary>
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header has no row.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             // The clicked cell's value is matched against the link texts set in Bind, so the
             // switch below depends on those exact strings staying the same.
             string click=TMaDataGView.CurrentCell.Value.ToString();

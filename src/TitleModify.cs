@@ -9,6 +9,7 @@ namespace QuestionnaireSystem
         DbOperate dboperate = new DbOperate();
         private int titleId;
         private int i;
+        private string titleText;//题目原标题，题库中的题目以此标题对应
 
         public TitleModify(int sid, int tid)
         {
@@ -181,15 +182,15 @@ namespace QuestionnaireSystem
                             strUpdateSql += "'" + SqlText(this.TItemContPanel.Controls[i].Text) + "')";
 
                             dboperate.ExcuteSql(strUpdateSql);
-                            // The bank copy joins the option texts with no separator.
-                            itemcontent += TItemContPanel.Controls[i].Text;
+                            // The bank copy joins the option texts with commas, as the bank keeps them.
+                            itemcontent += (i > 0 ? "," : "") + TItemContPanel.Controls[i].Text;
                         }
 
                         //修改要保存存储题库的题目标题
-                        string strTitleSql = "Update Lj_TitleStorage Set TitleSt_Title = '" + SqlText(Title_Content) + " 'Where id=" + titleId;
+                        string strTitleSql = "Update Lj_TitleStorage Set TitleSt_Title = '" + SqlText(TRichTitleText.Text.Trim()) + "' Where TitleSt_Title='" + SqlText(titleText) + "'";
                         dboperate.ExcuteSql(strTitleSql);
 
-                        string strItemSql = "Update Lj_TitleStorage Set TitleSt_TRContent = '" + SqlText(itemcontent) + " 'Where id=" + titleId;
+                        string strItemSql = "Update Lj_TitleStorage Set TitleSt_TRContent = '" + SqlText(itemcontent) + "' Where TitleSt_Title='" + SqlText(TRichTitleText.Text.Trim()) + "'";
                         dboperate.ExcuteSql(strItemSql);
 
                     }
@@ -197,7 +198,7 @@ namespace QuestionnaireSystem
                     else
                     {
                         string strResSql = "";//Result
-                        strResSql = "Insert into Lj_Result(Result_sid,result_index,Result_tid,Result_content) Values(" + sid + "," + index + "," + titleId + ",";
+                        strResSql = "Insert into Lj_Result(Result_sid,result_index,Result_tid,Result_content) Values(" + Survey_Id + "," + index + "," + titleId + ",";
                         strResSql += "'暂无选项')";
                         dboperate.ExcuteSql(strResSql);
                     }
@@ -260,6 +261,7 @@ namespace QuestionnaireSystem
                 // characters, so the suffix is 5 characters, and this cuts it off: "题目(单选题)"
                 // becomes "题目". Stored content shorter than 5 characters throws here.
                 this.TRichTitleText.Text = strRT.Substring(0, strRT.Length - 5);
+                this.titleText = this.TRichTitleText.Text;
                 string strTitleType = dt.Rows[0][2].ToString();
                 if (strTitleType == "0")
                 {

@@ -181,7 +181,8 @@ namespace QuestionnaireSystem
             else
             {
                 System.Windows.Forms.MessageBox.Show("不存在本题，或许已被删除，请点击上面的[刷新]按钮刷新一下列表！", "操作提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                this.Close();
+                // BindData runs in the constructor, so the form closes as soon as it loads.
+                this.Load += delegate { this.Close(); };
             }
         }
         #endregion

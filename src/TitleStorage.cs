@@ -51,6 +51,11 @@ namespace QuestionnaireSystem
         // 单击Link事件
         private void TStorageGView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header has no row.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             // BindData gives each link cell its column's Text as its value, so these
             // comparisons must match the Text strings set in BindData exactly.
             string linktype = TStorageGView.CurrentCell.Value.ToString();

@@ -32,7 +32,7 @@ namespace QuestionnaireSystem.Tests
 
         private static void Tick(Control sheet, params string[] options)
         {
-            foreach (ButtonBase choice in Find<FlowLayoutPanel>(sheet, "SvTitleFPanel").Controls.Cast<Control>().SelectMany(g => g.Controls.Cast<ButtonBase>()))
+            foreach (ButtonBase choice in Find<FlowLayoutPanel>(sheet, "SvTitleFPanel").Controls.Cast<Control>().SelectMany(g => g.Controls.OfType<ButtonBase>()))
             {
                 if (options.Contains(choice.Text))
                 {
@@ -71,12 +71,14 @@ namespace QuestionnaireSystem.Tests
         {
             AddSurveyWithQuestions();
             SurveyStatistics statistics = OpenStatistics();
+            Control first = null;
             Answering(() => ClickCell(Find<DataGridView>(statistics, "SvStatDGridView"), "添加统计", 1),
                 sheet =>
                 {
                     Assert.Equal("网络调查", Find<Label>(sheet, "SurveyName").Text);
                     Click(sheet, "AddStatBtn");
                     Tick(sheet, "满意", "A", "C");
+                    first = Find<FlowLayoutPanel>(sheet, "SvTitleFPanel").Controls[0];
                     Click(sheet, "AddStatBtn");
                     Tick(sheet, "不满意", "C");
                     Click(sheet, "AddStatBtn");
@@ -85,12 +87,14 @@ namespace QuestionnaireSystem.Tests
 
             Assert.Equal("添加统计成功！请刷新相应列表！目前共统计了 2 份，是否继续统计？", Messages.Last());
             Assert.Equal("1,1,1,0,2;2", Counts());
+            Assert.True(first.IsDisposed);
         }
 
         [Fact]
         public void EnterSheetFromAddStat()
         {
             AddSurveyWithQuestions();
+            AddTitle(101, "网速快吗", 0);
             Answering(() => Menu(main, "AddStatMenuItem"),
                 choose =>
                 {
@@ -104,6 +108,7 @@ namespace QuestionnaireSystem.Tests
                 },
                 Reply(DialogResult.No));
 
+            Assert.Equal("添加统计成功！请刷新相应列表！目前共统计了 1 份，是否继续统计？", Messages.Single());
             Assert.Equal("0,1,0,1,0;1", Counts());
             Assert.Empty(Application.OpenForms.OfType<AddStat>());
         }
@@ -163,6 +168,25 @@ namespace QuestionnaireSystem.Tests
         }
 
         [Fact]
+        public void StatisticsExportThatFailsToWriteIsNotSaved()
+        {
+            AddSurveyWithQuestions();
+            AddTitle(101, "网速快吗", 0);
+            string path = Path.Combine(Root, "failed.xls");
+            Answering(() => ClickCell(Find<DataGridView>(OpenStatistics(), "SvStatDGridView"), "查看统计", 1),
+                look =>
+                {
+                    Click(look, "OutExcelBtn");
+                    Assert.Equal("导出到Excel", Find<Button>(look, "OutExcelBtn").Text);
+                    Click(look, "CancelBtn");
+                },
+                SaveAs(path), Ok);
+
+            Assert.Contains("ArgumentOutOfRangeException", Messages.Single());
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
         public void ClearStatisticsOfOneSurvey()
         {
             AddSurveyWithQuestions();
@@ -201,8 +225,14 @@ namespace QuestionnaireSystem.Tests
             Answering(() => Menu(main, "SurveyStUniteMenuItem"),
                 unite =>
                 {
-                    Find<TextBox>(unite, "StatDbFileTxt").Text = other;
+                    TextBox path = Find<TextBox>(unite, "StatDbFileTxt");
+                    path.Focus();
+                    foreach (char typed in other)
+                    {
+                        path.Text += typed;
+                    }
                     Find<ComboBox>(unite, "SurveyComBox").SelectedValue = 101L;
+                    Find<Button>(unite, "SureUniteBtn").Focus();
                     Click(unite, "SureUniteBtn");
                 },
                 Ok);
@@ -241,8 +271,8 @@ namespace QuestionnaireSystem.Tests
         public void MissingDatabaseShowsTheConnectionMessage()
         {
             File.Delete(Database);
-            Answering(() => Open<SurveyAdd>(main, "SurveyAddMenuItem"), Ok);
-            Assert.Equal("数据连接错误！可能是数据库被删除了1，请联系相关技术人员！", Messages.Single());
+            Answering(() => Open<SurveyAdd>(main, "SurveyAddMenuItem"), Ok, Ok);
+            Assert.Equal(new[] { "数据连接错误！可能是数据库被删除了1，请联系相关技术人员！", "数据库操作错误！" }, Messages);
             Assert.False(File.Exists(Database));
         }
     }

@@ -59,7 +59,10 @@ namespace QuestionnaireSystem.Tests
 
             Fill(add, "", "102");
             Answering(() => Click(add, "SAddBtn"), Ok);
-            Assert.Equal("请输入问卷标识、问卷名称或发起者！", Messages.Single());
+            Fill(add, "信息调查", "102");
+            Find<TextBox>(add, "OutCountTxt").Text = "";
+            Answering(() => Click(add, "SAddBtn"), Ok);
+            Assert.Equal(new[] { "请输入问卷标识、问卷名称或发起者！", "请输入问卷标识、问卷名称或发起者！" }, Messages);
             Assert.Equal(1L, Scalar("Select Count(*) From Lj_Survey"));
         }
 

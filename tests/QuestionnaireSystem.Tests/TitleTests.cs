@@ -58,6 +58,11 @@ namespace QuestionnaireSystem.Tests
             Find<RichTextBox>(add, "TRichTitleText").Text = "网速满意吗";
             Assert.Equal("*该题已在此问卷中存在！请重新输入！", Find<Label>(add, "IsStorageLab").Text);
             Assert.False(Find<Button>(add, "TAddBtn").Enabled);
+            Sql("Insert Into Lj_TitleStorage(TitleSt_Title,TitleSt_Type,TitleSt_TRContent) Values('网速满意吗','单选题','满意')");
+            Find<ComboBox>(add, "TCombBtn").SelectedIndex = 1;
+            Find<RichTextBox>(add, "TRichTitleText").Text = "网速满意吗 ";
+            Assert.Equal("*题库中已经存在该题了！", Find<Label>(add, "IsStorageLab").Text);
+            Assert.True(Find<Button>(add, "TAddBtn").Enabled);
 
             Find<RichTextBox>(add, "TRichTitleText").Text = "常用哪些网站";
             Assert.Equal("*题库中已经存在该题了！", Find<Label>(add, "IsStorageLab").Text);
@@ -101,9 +106,12 @@ namespace QuestionnaireSystem.Tests
             Find<ComboBox>(add, "SCombBtn").SelectedIndex = 1;
             Assert.Equal("服务器设备指标", Find<ComboBox>(add, "comboBoxIndex").Text);
             Find<RichTextBox>(add, "TRichTitleText").Text = "内存够用吗";
+            AddTitle(101, "内存够用吗", 0, "够");
             Answering(() => Click(add, "TAddBtn"), Reply(DialogResult.No));
 
-            Assert.Equal(new object[] { 7L, 5L }, Sql("Select title_index,title_sid From Lj_Title").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 7L, 5L, 2L }, Sql("Select title_index,title_sid,title_order From Lj_Title Where id=2").Rows[0].ItemArray);
+            Assert.Equal(1L, Scalar("Select title_order From Lj_Title Where id=1"));
+            Assert.Equal(2L, Scalar("Select Result_tid From Lj_Result Where Result_content='暂无选项'"));
         }
 
         [Fact]
@@ -192,18 +200,37 @@ namespace QuestionnaireSystem.Tests
         }
 
         [Fact]
-        public void EditQuestionInTheBankLocksItsBankChoice()
+        public void EditQuestionInTheBankLocksItsBankChoiceAndUpdatesItsBankEntry()
         {
             AddSurvey(101, "网络调查");
             AddTitle(101, "网速满意吗", 0, "满意");
             Sql("Update Lj_Title Set title_IsAddTSt='0'");
+            Sql("Insert Into Lj_TitleStorage(TitleSt_Title,TitleSt_Type,TitleSt_TRContent) Values('常用哪些网站','多选题','A,B')");
+            Sql("Insert Into Lj_TitleStorage(TitleSt_Title,TitleSt_Type,TitleSt_TRContent) Values('网速满意吗','单选题','满意')");
             TitleManage manage = OpenFromMain<TitleManage>("TitleManageMenuItem");
             Answering(() => ClickCell(Find<DataGridView>(manage, "TMaDataGView"), "编辑题目", 0), modify =>
             {
                 Assert.False(Find<ComboBox>(modify, "IsStItemsCb").Enabled);
                 Assert.Equal("是", Find<ComboBox>(modify, "IsStItemsCb").Text);
-                Click(modify, "TCancelBtn");
-            });
+                Click(modify, "TSItemAddBtn");
+                Find<FlowLayoutPanel>(modify, "TItemContPanel").Controls[1].Text += "不满意";
+                Click(modify, "TModifyBtn");
+            },
+            Ok, look => Click(look, "BackBtn"));
+
+            Assert.Equal(new[] { "常用哪些网站|多选题|A,B", "网速满意吗|单选题|满意,(2).不满意" },
+                Sql("Select TitleSt_Title,TitleSt_Type,TitleSt_TRContent From Lj_TitleStorage Order By id").Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
+        }
+
+        [Fact]
+        public void ViewersOfARowDeletedMeanwhileCloseWhenShown()
+        {
+            Form[] viewers = null;
+            Answering(() => viewers = new Form[] { new TitleLook(101, 1), new TitleStModify(1), new SurveyLookStat("101") }, Ok, Ok, Ok);
+            foreach (Form viewer in viewers)
+            {
+                Assert.Equal(DialogResult.Cancel, viewer.ShowDialog());
+            }
         }
 
         [Fact]
