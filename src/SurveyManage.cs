@@ -87,6 +87,7 @@ namespace QuestionnaireSystem
                     {
                         SurveyPreview SurPreview = new QuestionnaireSystem.SurveyPreview(sid);
                         SurPreview.ShowDialog();
+                        SurPreview.Dispose();
                         return;
                     }
                     MessageBox.Show("不存在本问卷，或许已被删除，请点击上面的[刷新]按钮刷新一下列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -101,6 +102,7 @@ namespace QuestionnaireSystem
                         // Edits show only after a refresh.
                         SurveyMod.Location = new System.Drawing.Point(350, 500);
                         SurveyMod.ShowDialog();
+                        SurveyMod.Dispose();
                         return;
                     }
                     MessageBox.Show("不存在本问卷，或许已被删除，请点击上面的[刷新]按钮刷新一下列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -113,6 +115,7 @@ namespace QuestionnaireSystem
                         TitleAdd TitleAd = new TitleAdd(sid);
                         TitleAd.Location = new System.Drawing.Point(650, 500);
                         TitleAd.ShowDialog();
+                        TitleAd.Dispose();
                         return;
                     }
                     MessageBox.Show("不存在本问卷，或许已被删除，请点击上面的[刷新]按钮刷新一下列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -390,6 +390,7 @@ namespace QuestionnaireSystem
                     // title was filed in the bank.
                     TitleItemsAdd TitleItemsEditDialog = new TitleItemsAdd(sid1.ToString(), indexK_nodeId.ToString(), stid, IsStorageCoMBox.SelectedIndex, IsStorageCoMBox.Enabled);
                     TitleItemsEditDialog.ShowDialog();
+                    TitleItemsEditDialog.Dispose();
                 }
                 else
                 {
@@ -419,6 +420,7 @@ namespace QuestionnaireSystem
             string tid = dboperate.ExcuteScrSql(ntid).ToString();
             TitleLookStorage TitlelookstrgDialog = new TitleLookStorage(tid);
             TitlelookstrgDialog.ShowDialog();
+            TitlelookstrgDialog.Dispose();
         }
 
         private void comboBoxIndex_SelectedIndexChanged(object sender, EventArgs e)

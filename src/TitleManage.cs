@@ -93,6 +93,7 @@ namespace QuestionnaireSystem
                             {
                                 TitleLook trupdateform = new TitleLook(stid, Convert.ToInt32(tid));
                                 trupdateform.ShowDialog();
+                                trupdateform.Dispose();
                             }
 
                             break;
@@ -112,6 +113,7 @@ namespace QuestionnaireSystem
                             {
                                 TitleModify addfrom = new TitleModify(stid, Convert.ToInt32(tid));
                                 addfrom.ShowDialog();
+                                addfrom.Dispose();
                             }
                          
                         break;

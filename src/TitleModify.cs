@@ -210,6 +210,7 @@ namespace QuestionnaireSystem
                         // dismisses it.
                         TitleLook tl = new TitleLook(sid, titleId);
                         tl.ShowDialog();
+                        tl.Dispose();
                         this.Close();
                     }
 

@@ -118,6 +118,7 @@ namespace QuestionnaireSystem
                             // closes.
                             TitleLookStorage twin = new TitleLookStorage(titleId.ToString());
                             twin.ShowDialog();
+                            twin.Dispose();
                             this.Close();
                         }
                     }

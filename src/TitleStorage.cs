@@ -74,6 +74,7 @@ namespace QuestionnaireSystem
                     TitleLookStorage titleLook = new TitleLookStorage(getIDNumb);
 
                     titleLook.ShowDialog();
+                    titleLook.Dispose();
                 }
                 else
                 {
@@ -89,6 +90,7 @@ namespace QuestionnaireSystem
                     TitleStModify titleStmodify = new TitleStModify(Convert.ToInt32(getIDNumb));
 
                     titleStmodify.ShowDialog();
+                    titleStmodify.Dispose();
                 }
                 else
                 {
@@ -104,6 +106,7 @@ namespace QuestionnaireSystem
                     // Passes title, type and content in the column order of the query above.
                     TitleStAddSurvey titleStAddsurvey = new TitleStAddSurvey(getAnswerDataTable.Rows[0][0].ToString(), getAnswerDataTable.Rows[0][1].ToString(), getAnswerDataTable.Rows[0][2].ToString());
                     titleStAddsurvey.ShowDialog();
+                    titleStAddsurvey.Dispose();
                 }
                 else
                 {
@@ -307,6 +310,7 @@ namespace QuestionnaireSystem
         {
             TitleStorageAdd titleStorageAdd = new TitleStorageAdd();
             titleStorageAdd.ShowDialog();
+            titleStorageAdd.Dispose();
         }
     }
 }
