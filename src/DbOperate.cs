@@ -198,8 +198,8 @@ namespace QuestionnaireSystem
             {
                 CloseDbConn();
             }
-            // This is null if Fill failed before the table was created.
-            return dset.Tables["db_Table"];
+            // A failed Fill gives an empty table, as GetDataTable does.
+            return dset.Tables["db_Table"] ?? new DataTable();
         }
 
         /// <summary>
