@@ -66,7 +66,7 @@ namespace QuestionnaireSystem
             this.SurveyBtn.TabIndex = 2;
             this.SurveyBtn.Text = "确 定";
             this.SurveyBtn.UseVisualStyleBackColor = false;
-            this.SurveyBtn.Click += new System.EventHandler(this.button1_Click);
+            this.SurveyBtn.Click += new System.EventHandler(this.SurveyBtn_Click);
             // 
             // CancelBtn
             // 

@@ -23,7 +23,7 @@ namespace QuestionnaireSystem
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void SurveyBtn_Click(object sender, EventArgs e)
         {
             // SelectedValue is null when no survey rows were loaded into the combo box.
             if (SurveyComBox.SelectedValue == null)

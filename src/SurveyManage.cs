@@ -60,7 +60,7 @@ namespace QuestionnaireSystem
             }
         }
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void SurveyDGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // A click on a column header has no row.
             if (e.RowIndex < 0)
@@ -363,7 +363,7 @@ namespace QuestionnaireSystem
             this.SurveyDGridView.RowTemplate.Height = 23;
             this.SurveyDGridView.Size = new System.Drawing.Size(733, 434);
             this.SurveyDGridView.TabIndex = 1;
-            this.SurveyDGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.SurveyDGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SurveyDGridView_CellContentClick);
             // 
             // NextLinkLab
             // 

@@ -34,7 +34,7 @@ namespace QuestionnaireSystem
 			this.BindData(sid);
 		}
 		
-		private void PreviewSurvey_Load(object sender, EventArgs e)
+		private void SurveyPreview_Load(object sender, EventArgs e)
 		{
 			ColumnHeader columnHeader = new ColumnHeader();
 			// The single column takes 82% of the list width. With HeaderStyle None and Details
@@ -472,7 +472,7 @@ namespace QuestionnaireSystem
 			base.Name = "SurveyPreview";
 			base.TabText = "预览问卷";
 			this.Text = "预览问卷";
-			this.Load += new EventHandler(this.PreviewSurvey_Load);
+			this.Load += new EventHandler(this.SurveyPreview_Load);
 			this.panel2.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel2.ResumeLayout(false);

@@ -54,7 +54,7 @@ namespace QuestionnaireSystem
             this.SvStatDGridView.RowTemplate.Height = 23;
             this.SvStatDGridView.Size = new System.Drawing.Size(658, 444);
             this.SvStatDGridView.TabIndex = 2;
-            this.SvStatDGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.SvStatDGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SvStatDGridView_CellContentClick);
             // 
             // panel1
             // 

@@ -45,7 +45,7 @@ namespace QuestionnaireSystem
         /// 0-2 are links, 3 is the hidden id, so reordering those steps breaks both the id lookup
         /// and the header mapping.
         /// </summary>
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void SvStatDGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // A click on a column header has no row.
             if (e.RowIndex < 0)

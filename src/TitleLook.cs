@@ -30,7 +30,7 @@ namespace QuestionnaireSystem
             // loads.
             BindData(sid, tid);
         }
-        private void LookTitle_Load(object sender, System.EventArgs e)
+        private void TitleLook_Load(object sender, System.EventArgs e)
         {
             System.Windows.Forms.ColumnHeader ch = new System.Windows.Forms.ColumnHeader();
             // A single header-less column as wide as the list, so each option line uses the full
@@ -269,7 +269,7 @@ namespace QuestionnaireSystem
             this.Name = "TitleLook";
             this.TabText = "查看题目";
             this.Text = "查看题目";
-            this.Load += new System.EventHandler(this.LookTitle_Load);
+            this.Load += new System.EventHandler(this.TitleLook_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

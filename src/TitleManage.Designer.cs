@@ -178,7 +178,7 @@ namespace QuestionnaireSystem
             this.TMaDataGView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.TMaDataGView.Size = new System.Drawing.Size(528, 480);
             this.TMaDataGView.TabIndex = 4;
-            this.TMaDataGView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.TMaDataGView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.TMaDataGView_CellContentClick);
             // 
             // NextLinkLab
             // 

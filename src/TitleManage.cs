@@ -28,7 +28,7 @@ namespace QuestionnaireSystem
         /// <summary>
         /// 对应题目操作
         /// </summary>
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void TMaDataGView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // A click on a column header has no row.
             if (e.RowIndex < 0)
