@@ -176,7 +176,7 @@ namespace QuestionnaireSystem
         /// <summary>
         /// 返回分页内容
         /// </summary>
-        public DataTable GetPageDataTable(string sqlText, int pre, int maxcunt)
+        public DataTable GetPageDataTable(string sqlText, int pre, int maxcount)
         {
             OleDbDataAdapter oda = new OleDbDataAdapter();
             DataSet dset = new DataSet();
@@ -186,9 +186,9 @@ namespace QuestionnaireSystem
                 dbcomm.CommandType = CommandType.Text;
                 dbcomm.CommandText = sqlText;
                 oda.SelectCommand = dbcomm;
-                // pre is the zero-based start record and maxcunt is the number of records, e.g. 20
+                // pre is the zero-based start record and maxcount is the number of records, e.g. 20
                 // and 10 give records 21–30.
-                oda.Fill(dset, pre, maxcunt, "db_Table");
+                oda.Fill(dset, pre, maxcount, "db_Table");
             }
             catch (Exception)
             {

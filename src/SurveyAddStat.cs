@@ -31,16 +31,16 @@ namespace QuestionnaireSystem
         {
             try
             {
-                int a = SvTitleFPanel.Controls.Count;
-                int b = 0;
+                int groupCount = SvTitleFPanel.Controls.Count;
+                int optionCount = 0;
                 GroupBox gb;
                 RadioButton rb;
                 CheckBox cb;
                 string sql = "";
                 int flag = 0;
-                for (int i = 0; i < a; i++)
+                for (int i = 0; i < groupCount; i++)
                 {
-                    b = SvTitleFPanel.Controls[i].Controls.Count;
+                    optionCount = SvTitleFPanel.Controls[i].Controls.Count;
                     gb = (GroupBox)SvTitleFPanel.Controls[i];
                     // BindData tags single-choice groups with "0" and fills them only with
                     // RadioButtons. Every other tag means CheckBoxes. The casts below depend on
@@ -51,7 +51,7 @@ namespace QuestionnaireSystem
                     }
                     if (gb.Tag.ToString() == "0")
                     {
-                        for (int j = 0; j < b; j++)
+                        for (int j = 0; j < optionCount; j++)
                         {
                             rb = (RadioButton)gb.Controls[j];
                             if (rb.Checked)
@@ -77,7 +77,7 @@ namespace QuestionnaireSystem
                     }
                     else
                     {
-                        for (int k = 0; k < b; k++)
+                        for (int k = 0; k < optionCount; k++)
                         {
                             cb = (CheckBox)gb.Controls[k];
                             if (cb.Checked)
@@ -174,7 +174,7 @@ namespace QuestionnaireSystem
                 {
                     string sql2 = "";
                     string pdType = "";
-                    int left = 0;
+                    int top = 0;
                     GroupBox[] gbox = new GroupBox[dtable1.Rows.Count];
                     for (int i = 0; i < dtable1.Rows.Count; i++)
                     {
@@ -199,17 +199,17 @@ namespace QuestionnaireSystem
                             RadioButton[] rbtn = new RadioButton[dataTable.Rows.Count];
                             // Options stack 20 px apart starting at y=20. The group height then
                             // ends as 20 + 20·n, e.g. 3 options give 80.
-                            left = 20;
+                            top = 20;
                             for (int j = 0; j < dataTable.Rows.Count; j++)
                             {
                                 rbtn[j] = new RadioButton();
-                                rbtn[j].Location = new System.Drawing.Point(10, left);
+                                rbtn[j].Location = new System.Drawing.Point(10, top);
                                 rbtn[j].Tag = dataTable.Rows[j][0].ToString();
                                 rbtn[j].Text = dataTable.Rows[j][1].ToString();
                                 rbtn[j].AutoSize = true;
-                                left += 20;
+                                top += 20;
                             }
-                            gbox[i].Height = left;
+                            gbox[i].Height = top;
                             // Tag is set only on groups that have options. Groups with the "no
                             // options" label keep no Tag.
                             gbox[i].Tag = pdType;
@@ -218,17 +218,17 @@ namespace QuestionnaireSystem
                         else if (pdType != "0")  //多选
                         {
                             CheckBox[] cbox = new CheckBox[dataTable.Rows.Count];
-                            left = 20;
+                            top = 20;
                             for (int j = 0; j < dataTable.Rows.Count; j++)
                             {
                                 cbox[j] = new CheckBox();
-                                cbox[j].Location = new System.Drawing.Point(10, left);
+                                cbox[j].Location = new System.Drawing.Point(10, top);
                                 cbox[j].Tag = dataTable.Rows[j][0].ToString();
                                 cbox[j].Text = dataTable.Rows[j][1].ToString();
                                 cbox[j].AutoSize = true;
-                                left += 20;
+                                top += 20;
                             }
-                            gbox[i].Height = left;
+                            gbox[i].Height = top;
                             gbox[i].Tag = pdType;
                             gbox[i].Controls.AddRange(cbox);
                         }

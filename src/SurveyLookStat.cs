@@ -54,28 +54,28 @@ namespace QuestionnaireSystem
                 this.SurveyName.Text = dt.Rows[0][0].ToString();
                 this.SponsorLab.Text = "发起者：" + dt.Rows[0][1].ToString();
                 string outcount = dt.Rows[0][2].ToString();
-                string outcounta = dt.Rows[0][3].ToString();
+                string incount = dt.Rows[0][3].ToString();
                 // 统计率
-                if (outcounta == "0" && outcount != "0")
+                if (incount == "0" && outcount != "0")
                 {
                     this.ReClaimLab.Text = "统计率：0.00%";
                 }
-                else if (outcounta == "0" && outcount == "0")
+                else if (incount == "0" && outcount == "0")
                 {
                     this.ReClaimLab.Text = "统计率：0.00%";
                 }
-                else if (outcounta != "0" && outcount == "0")
+                else if (incount != "0" && outcount == "0")
                 {
                     // With nothing issued but some collected, the collected count itself is shown
                     // as the percentage. For example, 7 shows as 7.00%.
-                    this.ReClaimLab.Text = "统计率：" + Convert.ToInt32(outcounta) + ".00%";
+                    this.ReClaimLab.Text = "统计率：" + Convert.ToInt32(incount) + ".00%";
                 }
                 else
                 {
-                    this.ReClaimLab.Text = "统计率：" + string.Format("{0:N2}", (Convert.ToDouble(outcounta) / Convert.ToDouble(outcount)) * 100.00) + "%";
+                    this.ReClaimLab.Text = "统计率：" + string.Format("{0:N2}", (Convert.ToDouble(incount) / Convert.ToDouble(outcount)) * 100.00) + "%";
                 }
                 this.OutCountLab.Text = "发放问卷：" + outcount + "份";
-                this.InCountLab.Text = "统计问卷：" + outcounta + "份";
+                this.InCountLab.Text = "统计问卷：" + incount + "份";
                 this.TitleCountLab.Text = "共有题目：" + dt.Rows[0][4].ToString() + "道";
                 this.SDatetLab.Text = "发放时间：" + Convert.ToDateTime(dt.Rows[0][5]).ToLongDateString();
                 sql = "Select id,title_Content,title_Type From Lj_Title Where title_sid=" + Convert.ToInt32(sid);
@@ -115,18 +115,18 @@ namespace QuestionnaireSystem
                                 // Option percentages divide by the collected count, not by the
                                 // issued count. A zero count or zero collected gives 0.00% without
                                 // dividing.
-                                if (strChild[1] == "0" || outcounta == "0")
+                                if (strChild[1] == "0" || incount == "0")
                                 {
                                     strChild[2] = "0.00%";
                                 }
-                                else if (strChild[1] != "0" && outcounta == "0")
+                                else if (strChild[1] != "0" && incount == "0")
                                 {
                                     strChild[2] = Convert.ToInt32(strChild[1]) + ".00%";
                                 }
                                 else
                                 {
                                     // Example: 12 choices out of 48 collected is 25.00%.
-                                    double a = Convert.ToDouble(strChild[1]) / Convert.ToDouble(outcounta) * 100.00;
+                                    double a = Convert.ToDouble(strChild[1]) / Convert.ToDouble(incount) * 100.00;
                                     strChild[2] = a.ToString("#0.00") + "%";
                                 }
                                 item[j] = new ListViewItem(strChild);
@@ -275,14 +275,14 @@ namespace QuestionnaireSystem
                 range.Font.Size = 14;
                 range.Font.Bold = true;
                 range.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
-                // i1 starts on the first group header, row 5. Adding Items.Count + 1 moves it onto
-                // the next group's header. Example: groups of 3 and 2 items put headers on rows 5
-                // and 9. The last group has no header after it.
-                int i1 = 5;
+                // headerRow starts on the first group header, row 5. Adding Items.Count + 1 moves
+                // it onto the next group's header. Example: groups of 3 and 2 items put headers on
+                // rows 5 and 9. The last group has no header after it.
+                int headerRow = 5;
                 for (int i = 0; i < listviewname.Groups.Count - 1; i++)
                 {
-                    i1 += listviewname.Groups[i].Items.Count + 1;
-                    range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[i1, 1], ((Excel._Worksheet)workSheet).Cells[i1, 1]);
+                    headerRow += listviewname.Groups[i].Items.Count + 1;
+                    range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[headerRow, 1], ((Excel._Worksheet)workSheet).Cells[headerRow, 1]);
                     range.Borders.LineStyle = 1;
                     range.Font.Name="宋体";
                     range.Font.Size = 14;

@@ -68,7 +68,7 @@ namespace QuestionnaireSystem
                 return;
             }
             //问卷操作
-            string CellVlue = SurveyDGridView.CurrentCell.Value.ToString();//当前单元格的值。
+            string CellValue = SurveyDGridView.CurrentCell.Value.ToString();//当前单元格的值。
             // Column 4 is the hidden id column, read from the current row rather than the clicked
             // cell. It sits at index 4 because Bind adds the four link columns before the data
             // columns. Bind also selects survey_Id twice, so columns 4 and 6 both hold the id.
@@ -77,7 +77,7 @@ namespace QuestionnaireSystem
             // The cell value is the link text that Bind gives each link cell, so the matched
             // strings must equal the column Text values in Bind. Clicks on data cells fall to
             // default and do nothing.
-            switch (CellVlue)
+            switch (CellValue)
             {
                 case "预览问卷":
                     // Each action re-checks that the survey still exists, because the list can be

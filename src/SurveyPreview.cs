@@ -96,26 +96,26 @@ namespace QuestionnaireSystem
 				this.InCountLab.Text = "统计问卷：" + inCount + "份";
 				this.TitleCountLab.Text = "共有题目：" + dataTable.Rows[0][4].ToString() + "道";
 				this.SDatetLab.Text = "发放时间：" + Convert.ToDateTime(dataTable.Rows[0][5]).ToLongDateString();
-				string commandText2 = "Select id,title_Content From Lj_Title Where title_sid=" + Convert.ToInt32(sid);
-				commandText2 += " Order By title_order asc";
-				DataTable dataTable2 = dbOperate.GetDataTable(commandText2);
-				if (dataTable2.Rows.Count > 0)
+				string titleCommandText = "Select id,title_Content From Lj_Title Where title_sid=" + Convert.ToInt32(sid);
+				titleCommandText += " Order By title_order asc";
+				DataTable titleTable = dbOperate.GetDataTable(titleCommandText);
+				if (titleTable.Rows.Count > 0)
 				{
-					string commandText3 = "";
-					ListViewGroup[] groups = new ListViewGroup[dataTable2.Rows.Count];
-					for (int i = 0; i < dataTable2.Rows.Count; i++)
+					string resultCommandText = "";
+					ListViewGroup[] groups = new ListViewGroup[titleTable.Rows.Count];
+					for (int i = 0; i < titleTable.Rows.Count; i++)
 					{
 						groups[i] = new ListViewGroup();
 						groups[i].HeaderAlignment = HorizontalAlignment.Left;
 						// Headers are numbered by position in title_order, starting at 1, not by
 						// the stored id.
-						groups[i].Header = (i + 1).ToString() + "." + dataTable2.Rows[i][1].ToString();
-						commandText3 = "Select result_content From Lj_Result Where Result_tid=" + Convert.ToInt32(dataTable2.Rows[i][0].ToString());
-						DataTable dataTable3 = dbOperate.GetDataTable(commandText3);
+						groups[i].Header = (i + 1).ToString() + "." + titleTable.Rows[i][1].ToString();
+						resultCommandText = "Select result_content From Lj_Result Where Result_tid=" + Convert.ToInt32(titleTable.Rows[i][0].ToString());
+						DataTable resultTable = dbOperate.GetDataTable(resultCommandText);
 						// A question with no options still gets one placeholder item, so every
 						// group keeps at least one row and the export row arithmetic stays
 						// consistent.
-						if (dataTable3.Rows.Count == 0)
+						if (resultTable.Rows.Count == 0)
 						{
 							ListViewItem listViewItem = new ListViewItem("暂无选项");
 							listViewItem.Group = groups[i];
@@ -123,11 +123,11 @@ namespace QuestionnaireSystem
 						}
 						else
 						{
-							ListViewItem[] items = new ListViewItem[dataTable3.Rows.Count];
-							for (int j = 0; j < dataTable3.Rows.Count; j++)
+							ListViewItem[] items = new ListViewItem[resultTable.Rows.Count];
+							for (int j = 0; j < resultTable.Rows.Count; j++)
 							{
 								items[j] = new ListViewItem();
-								items[j].Text = " " + dataTable3.Rows[j][0].ToString();
+								items[j].Text = " " + resultTable.Rows[j][0].ToString();
 								items[j].Group = groups[i];
 							}
 							this.TPViewLV.Items.AddRange(items);

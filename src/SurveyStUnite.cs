@@ -228,7 +228,7 @@ namespace QuestionnaireSystem
                         this.SureUniteBtn.Enabled = false;
                         this.CancelBtn.Enabled = false;
                         string m_stusql = "";
-                        int m_inusunm = 0;
+                        int m_inusum = 0;
                         proBar.Visible = true; proBar.Minimum = 0;
                         // The row count is read once and used for both the loop bound and the bar
                         // maximum, so the two always agree.
@@ -241,13 +241,13 @@ namespace QuestionnaireSystem
                             // row are counted.
                             if (dboperate.ExcuteIntSql(m_stusql) > 0)
                             {
-                                m_inusunm++;
+                                m_inusum++;
                             }
                             proBar.Value = r + 1;
                         }
                         // The respondent count is only updated when at least one tally row
                         // matched.
-                        if (m_inusunm > 0)
+                        if (m_inusum > 0)
                         {
                             this.SureUniteBtn.Text = "合并成功";
                             this.CancelBtn.Enabled = true;

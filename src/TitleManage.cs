@@ -137,15 +137,15 @@ namespace QuestionnaireSystem
                                 //选中的题目对应的序号
                                 string str21 = "Select Title_Order From Lj_Title Where id=" + Convert.ToInt32(t1);
                                 //执行语句，获取选中题目的序号
-                                int str2 = dboperate.ExcuteScrSql(str21);
+                                int t1Order = dboperate.ExcuteScrSql(str21);
                                 string str31 = "Select Title_Order From Lj_Title Where id=" + Convert.ToInt32(t2);
                                 // Both orders are read before either update runs, because after
                                 // the first update the first question's old order would be lost.
-                                int str3 = dboperate.ExcuteScrSql(str31);
+                                int t2Order = dboperate.ExcuteScrSql(str31);
 
                                 //更新语句
-                                String UpTr1 = "Update Lj_Title Set Title_Order=" + str3 + " Where id=" + Convert.ToInt32(t1);
-                                String UpTr2 = "Update Lj_Title Set Title_Order=" + str2 + " Where id=" + Convert.ToInt32(t2);
+                                String UpTr1 = "Update Lj_Title Set Title_Order=" + t2Order + " Where id=" + Convert.ToInt32(t1);
+                                String UpTr2 = "Update Lj_Title Set Title_Order=" + t1Order + " Where id=" + Convert.ToInt32(t2);
                                 //执行更新语句
 
                                 dboperate.ExcuteSql(UpTr1);
@@ -182,16 +182,16 @@ namespace QuestionnaireSystem
                                 String t2 = this.TMaDataGView[5, tindex_dn].Value.ToString();
                                 //选中的题目对应的序号
                                 string str21 = "Select Title_Order From Lj_Title Where id=" + t1;
-                                int str2 = dboperate.ExcuteScrSql(str21);
+                                int t1Order = dboperate.ExcuteScrSql(str21);
                                 //选中的题目下面的题目对应的序号
                                 string str31 = "Select Title_Order From Lj_Title Where id=" + t2;
                                 // Both orders are read before either update runs, for the same
                                 // reason as the move up.
-                                int str3 = dboperate.ExcuteScrSql(str31);
+                                int t2Order = dboperate.ExcuteScrSql(str31);
 
                                 //更新语句
-                                String UpTr1 = "Update Lj_Title Set Title_Order=" + str3 + " Where id=" + Convert.ToInt32(t1);
-                                String UpTr2 = "Update Lj_Title Set Title_Order=" + str2 + " Where id=" + Convert.ToInt32(t2);
+                                String UpTr1 = "Update Lj_Title Set Title_Order=" + t2Order + " Where id=" + Convert.ToInt32(t1);
+                                String UpTr2 = "Update Lj_Title Set Title_Order=" + t1Order + " Where id=" + Convert.ToInt32(t2);
                                 //执行更新语句
 
                                 dboperate.ExcuteSql(UpTr1);

@@ -8,7 +8,7 @@ namespace QuestionnaireSystem
     {
         DbOperate dboperate = new DbOperate();
         private int titleId;
-        private int i;
+        private int tcount;
         private string titleText;//题目原标题，题库中的题目以此标题对应
 
         public TitleModify(int sid, int tid)
@@ -37,9 +37,10 @@ namespace QuestionnaireSystem
         //窗口加载时，获取备选项的数量      
         private void TitleModify_Load(object sender, EventArgs e)
         {
-            // i is the number the next added option gets. The constructor has already loaded the
-            // saved options, so three options give i = 4, and the next box added reads "(4).".
-            i = this.TItemContPanel.Controls.Count + 1;
+            // tcount is the number the next added option gets. The constructor has already loaded
+            // the saved options, so three options give tcount = 4, and the next box added reads
+            // "(4).".
+            tcount = this.TItemContPanel.Controls.Count + 1;
         }
 
         //转义SQL字符串中的单引号
@@ -64,27 +65,27 @@ namespace QuestionnaireSystem
             TextBox txtTitem = new TextBox();
             txtTitem.Width = 342;
             txtTitem.Height = 21;
-            txtTitem.Text = "(" + i.ToString() + ").";
+            txtTitem.Text = "(" + tcount.ToString() + ").";
 
             this.TItemContPanel.Controls.Add(txtTitem);
-            i++;
+            tcount++;
 
         }
 
         private void TSItemSubBtn_Click(object sender, EventArgs e)
         {
-            // Only the last box is removed, and i is decremented, so later added boxes keep the
-            // numbering going in sequence.
+            // Only the last box is removed, and tcount is decremented, so later added boxes keep
+            // the numbering going in sequence.
             int cNum = this.TItemContPanel.Controls.Count - 1;
             if (cNum >= 0)
             {
                 this.TItemContPanel.Controls.RemoveAt(cNum);
-                i--;
+                tcount--;
             }      
 
             else
             {
-                MessageBox.Show("请不要再删了,都删完了!^_^"+i, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("请不要再删了,都删完了!^_^"+tcount, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }           
 
         }
@@ -113,8 +114,6 @@ namespace QuestionnaireSystem
                         string strStContent = "";
                         if (TItemContPanel.Controls.Count > 0)
                         {
-                            // The loop variable here hides the field i, so the option counter is
-                            // not changed.
                             for (int i = 0; i < TItemContPanel.Controls.Count; i++)
                             {
                                 strStContent = strStContent + TItemContPanel.Controls[i].Text + ",";
