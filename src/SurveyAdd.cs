@@ -54,7 +54,7 @@ namespace QuestionnaireSystem
                 // Both warnings are clear once both uniqueness checks pass.
                 IsExistSLab.Visible = false;
                 SurveyIdIsExistLab.Visible = false;
-                if (Convert.ToInt32(dboperate.ExcuteIntSql(SSqlStr)) > 0)
+                if (dboperate.ExcuteIntSql(SSqlStr) > 0)
                 {
                     if (MessageBox.Show("添加成功！请刷新列表！是否继续添加？", "操作提示", MessageBoxButtons.YesNo,
                      MessageBoxIcon.Information) == DialogResult.Yes)

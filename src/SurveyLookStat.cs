@@ -195,32 +195,32 @@ namespace QuestionnaireSystem
                     this.CancelBtn.Enabled = true;
                     return;
                 }
-                Excel.Workbooks workbooks = ((Excel._Application)excel).Workbooks;
+                Excel.Workbooks workbooks = excel.Workbooks;
                 Excel.Workbook workbook = workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
-                Excel.Sheets sheets = ((Excel._Workbook)workbook).Worksheets;
+                Excel.Sheets sheets = workbook.Worksheets;
                 Excel.Worksheet workSheet = (Excel.Worksheet)sheets[1];
-                ((Excel._Application)excel).Cells.Select();
-                ((Excel._Application)excel).Cells.RowHeight = 30;
-                ((Excel._Application)excel).Cells.Font.Size = 10;
-                ((Excel._Application)excel).Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
-                ((Excel._Worksheet)workSheet).Cells[1, 2] = this.SurveyName.Text;
-                ((Excel._Worksheet)workSheet).Cells[2, 1] = this.SponsorLab.Text;
-                ((Excel._Worksheet)workSheet).Cells[2, 2] = this.SDatetLab.Text;
-                ((Excel._Worksheet)workSheet).Cells[2, 3] = this.TitleCountLab.Text;
-                ((Excel._Worksheet)workSheet).Cells[3, 1] = this.OutCountLab.Text;
-                ((Excel._Worksheet)workSheet).Cells[3, 2] = this.InCountLab.Text;
-                ((Excel._Worksheet)workSheet).Cells[3, 3] = this.ReClaimLab.Text;
+                excel.Cells.Select();
+                excel.Cells.RowHeight = 30;
+                excel.Cells.Font.Size = 10;
+                excel.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+                workSheet.Cells[1, 2] = this.SurveyName.Text;
+                workSheet.Cells[2, 1] = this.SponsorLab.Text;
+                workSheet.Cells[2, 2] = this.SDatetLab.Text;
+                workSheet.Cells[2, 3] = this.TitleCountLab.Text;
+                workSheet.Cells[3, 1] = this.OutCountLab.Text;
+                workSheet.Cells[3, 2] = this.InCountLab.Text;
+                workSheet.Cells[3, 3] = this.ReClaimLab.Text;
                 // 载入列标题
                 Excel.Range range;
                 // The sheet layout is fixed. Rows 1–3 hold the summary labels, row 4 the column
                 // titles, and from row 5 on each group has a header row followed by its item rows.
                 // The styling below depends on this layout.
                 int rowIdex = 4;
-                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[rowIdex, 1], ((Excel._Worksheet)workSheet).Cells[rowIdex, 1]);
+                range = excel.get_Range(workSheet.Cells[rowIdex, 1], workSheet.Cells[rowIdex, 1]);
                 range.Select();
                 for (int i = 1; i <= listviewname.Columns.Count; i++)
                 {
-                    ((Excel._Worksheet)workSheet).Cells[rowIdex, i] = listviewname.Columns[i - 1].Text.ToString();
+                    workSheet.Cells[rowIdex, i] = listviewname.Columns[i - 1].Text;
                 }
                 rowIdex++;
                 // Groups are walked in collection order, which is the question order they were
@@ -230,13 +230,13 @@ namespace QuestionnaireSystem
                 {
                     for (int i = 1; i <= cout; i++)
                     {
-                        ((Excel._Worksheet)workSheet).Cells[rowIdex, 1] = listviewname.Groups[i - 1].Header;
+                        workSheet.Cells[rowIdex, 1] = listviewname.Groups[i - 1].Header;
                         rowIdex++;
                         foreach (ListViewItem item in listviewname.Groups[i - 1].Items)
                         {
                             for (int j = 1; j <= listviewname.Columns.Count; j++)
                             {
-                                ((Excel._Worksheet)workSheet).Cells[rowIdex, j] = item.SubItems[j - 1].Text;
+                                workSheet.Cells[rowIdex, j] = item.SubItems[j - 1].Text;
                             }
                             rowIdex++;
                         }
@@ -251,25 +251,25 @@ namespace QuestionnaireSystem
                     this.CancelBtn.Enabled = true;
                     return;
                 }
-                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[1, 2], ((Excel._Worksheet)workSheet).Cells[1, 2]);
+                range = excel.get_Range(workSheet.Cells[1, 2], workSheet.Cells[1, 2]);
                 range.Font.Name="宋体";
                 range.Font.Size = 25;
                 range.Font.Bold = true;
                 range.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
-                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[2, 1], ((Excel._Worksheet)workSheet).Cells[3, 3]);
+                range = excel.get_Range(workSheet.Cells[2, 1], workSheet.Cells[3, 3]);
                 range.Font.Name = "宋体";
                 range.Font.Size = 10;
                 range.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                 range.ColumnWidth = 18;
                 range.RowHeight = 20;
-                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[4, 1], ((Excel._Worksheet)workSheet).Cells[4, listviewname.Columns.Count]);
+                range = excel.get_Range(workSheet.Cells[4, 1], workSheet.Cells[4, listviewname.Columns.Count]);
                 range.Borders.LineStyle = 1;
                 range.Font.Name="宋体";
                 range.Font.Size = 16;
                 range.Font.Bold = true;
                 range.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                 range.ColumnWidth = 18;
-                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[5, 1], ((Excel._Worksheet)workSheet).Cells[5, 1]);
+                range = excel.get_Range(workSheet.Cells[5, 1], workSheet.Cells[5, 1]);
                 range.Borders.LineStyle = 1;
                 range.Font.Name="宋体";
                 range.Font.Size = 14;
@@ -282,7 +282,7 @@ namespace QuestionnaireSystem
                 for (int i = 0; i < listviewname.Groups.Count - 1; i++)
                 {
                     headerRow += listviewname.Groups[i].Items.Count + 1;
-                    range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[headerRow, 1], ((Excel._Worksheet)workSheet).Cells[headerRow, 1]);
+                    range = excel.get_Range(workSheet.Cells[headerRow, 1], workSheet.Cells[headerRow, 1]);
                     range.Borders.LineStyle = 1;
                     range.Font.Name="宋体";
                     range.Font.Size = 14;
@@ -291,7 +291,7 @@ namespace QuestionnaireSystem
                 }
                 // The border range ends at row 4 + items + groups, the last data row. Example: 5
                 // items in 2 groups gives rows 5 to 11.
-                range = ((Excel._Application)excel).get_Range(((Excel._Worksheet)workSheet).Cells[5, 1], ((Excel._Worksheet)workSheet).Cells[listviewname.Items.Count + 4 + listviewname.Groups.Count, listviewname.Columns.Count]);
+                range = excel.get_Range(workSheet.Cells[5, 1], workSheet.Cells[listviewname.Items.Count + 4 + listviewname.Groups.Count, listviewname.Columns.Count]);
                 range.Borders.LineStyle = 1;
                 range.Font.Name = "宋体";
                 range.Font.Size = 12;
@@ -315,7 +315,7 @@ namespace QuestionnaireSystem
                     MessageBox.Show("导出文件时出错,文件可能正被打开！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                ((Excel._Application)excel).Quit();
+                excel.Quit();
                 // This runs after Quit so that the interop wrappers no longer in use can be
                 // collected.
                 GC.Collect();

@@ -40,7 +40,7 @@ namespace QuestionnaireSystem
 			// The single column takes 82% of the list width. With HeaderStyle None and Details
 			// view, items only show once a column exists, and it is added here, after BindData has
 			// already filled the items in the constructor.
-			columnHeader.Width = Convert.ToInt32((double)this.TPViewLV.Width*0.82);
+			columnHeader.Width = Convert.ToInt32(this.TPViewLV.Width*0.82);
 			this.TPViewLV.Columns.Add(columnHeader);
 		}
 		

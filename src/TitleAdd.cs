@@ -277,7 +277,6 @@ namespace QuestionnaireSystem
         /// <param name="e"></param>
         private void TAddBtn_Click(object sender, EventArgs e)
         {
-            string tc = SCombBtn.SelectedItem.ToString();
             string ctype = "";
             string ctitle1 = TRichTitleText.Text.Trim();
             int ctype1 = TCombBtn.SelectedIndex;

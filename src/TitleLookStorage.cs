@@ -74,7 +74,7 @@ namespace QuestionnaireSystem
 				for (int i = 0; i < options.Length; i++)
 				{
 					items[i] = new ListViewItem();
-					items[i].Text = options[i].ToString();
+					items[i].Text = options[i];
 				}
 				this.LookLView.Items.AddRange(items);
 				return;

@@ -51,7 +51,6 @@ namespace QuestionnaireSystem
 
             int sid = Convert.ToInt32(SurveyComBox.SelectedValue);
 
-            DbOperate dboperate = new DbOperate();
             string tempstr = (title + "(" + type + ")").Replace("'", "''");
             //判断此问卷中是否已存在该题目,存在则退出
             string isexist = "Select Count(*) From Lj_Title Where Title_Content='" + tempstr + "' and Title_Sid=" + sid;

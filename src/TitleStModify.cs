@@ -165,16 +165,15 @@ namespace QuestionnaireSystem
                     #endregion
                     #region 备选项
                     string tstr = tb.Rows[0][2].ToString();
-                    string reverse = tstr;
                     // An empty stored value still gives one empty box, since Split returns one
                     // element.
-                    string[] replyrecitem = reverse.Split(',');
+                    string[] replyrecitem = tstr.Split(',');
                     for (int i = 0; i < replyrecitem.Length; i++)
                     {
                         System.Windows.Forms.TextBox tc = new System.Windows.Forms.TextBox();
                         tc.Width = 345;
                         tc.Height = 21;
-                        tc.Text = replyrecitem[i].ToString();
+                        tc.Text = replyrecitem[i];
                         this.TItemContPanel.Controls.Add(tc);
                     }
                     #endregion

@@ -21,25 +21,7 @@ namespace Microsoft.Office.Interop.Excel
         xlHAlignLeft = -4131
     }
 
-    public interface _Application
-    {
-        Workbooks Workbooks { get; }
-        Range Cells { get; }
-        Range get_Range(object Cell1, object Cell2);
-        void Quit();
-    }
-
-    public interface _Workbook
-    {
-        Sheets Worksheets { get; }
-    }
-
-    public interface _Worksheet
-    {
-        Range Cells { get; }
-    }
-
-    public class Application : _Application
+    public class Application
     {
         private readonly Workbooks workbooks = new Workbooks();
 
@@ -78,7 +60,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Workbook : _Workbook
+    public class Workbook
     {
         private readonly Sheets worksheets = new Sheets();
 
@@ -127,7 +109,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Worksheet : _Worksheet
+    public class Worksheet
     {
         internal readonly Dictionary<Tuple<int, int>, object> Values = new Dictionary<Tuple<int, int>, object>();
 
