@@ -69,7 +69,7 @@ namespace QuestionnaireSystem.Tests
             }
         }
 
-        /// <summary>Runs SQL on the program's database; for data set up beside the jobs and for checks.</summary>
+        /// <summary>Runs SQL on the program's database; to set up data and to check it.</summary>
         protected DataTable Sql(string sql)
         {
             return Sql(Database, sql);
