@@ -14,7 +14,7 @@ namespace QuestionnaireSystem
         private int titleId;
         // The title was filed in the bank when TitleAdd's combo stood on index 0 ("是").
         private bool isStorage;
-        private int i = 1;
+        private int tcount = 1;
 
         /// <param name="sid">问卷标识</param>
         /// <param name="indexId">题目对应指标标识</param>
@@ -36,9 +36,9 @@ namespace QuestionnaireSystem
             TextBox txtTitem = new TextBox();
             txtTitem.Width = 342;
             txtTitem.Height = 21;
-            txtTitem.Text = "(" + i.ToString() + ").";
+            txtTitem.Text = "(" + tcount.ToString() + ").";
             this.TItemContPanel.Controls.Add(txtTitem);
-            i++;
+            tcount++;
         }
 
         private void TSItemSubBtn_Click(object sender, EventArgs e)
@@ -47,7 +47,7 @@ namespace QuestionnaireSystem
             if (cNum >= 0)
             {
                 this.TItemContPanel.Controls.RemoveAt(cNum);
-                i--;
+                tcount--;
             }
             else
             {
